@@ -79,12 +79,14 @@ public class FinishStopperEnding : MonoBehaviour
 
         if (isFly == true)
         {
-            // There is no climb step here, so the height is raised to 3.5 and stays there unless
-            // set from outside.
+            // The umbrella starts climbing from at least 3.5.
             if (UmbrellaHeight <= 3.5)
             {
                 UmbrellaHeight = 3.5f;
             }
+
+            // Climbs at half the push speed, as in FinishStopper.
+            UmbrellaHeight += PaperboxSpeed * Time.deltaTime / 2f;
 
             if (UmbrellaHeight >= 15)
             {

@@ -29,8 +29,8 @@ public class TouchSensor : MonoBehaviour {
             isCancle = false;
             return;
         }
-        // The ray uses the first touch's position, while the phase is read from the newest touch.
-        Touch finger = Input.GetTouch(0);
+        // The ray uses the newest touch's position, as the phase below is read from it.
+        Touch finger = Input.GetTouch(FingerCount);
 
 
         isTouch = false;  

@@ -1,5 +1,6 @@
+using System;
 using System.IO;
-using System.Reflection;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -27,18 +28,23 @@ static class Play
     public static PlayerData Saved()
     {
         PlayerData data = new GameObject("Saved").AddComponent<PlayerData>();
-        Object.Destroy(data.gameObject);
+        UnityEngine.Object.Destroy(data.gameObject);
         data.Load();
         data.LoadItem();
         data.LoadSetting();
         return data;
     }
 
-    public static T Add<T>(string name = "Object", float x = 0, float y = 0) where T : Component, new()
+    public static GameObject Make(string name = "Object", float x = 0, float y = 0)
     {
         GameObject go = new GameObject(name);
         go.transform.position = new Vector2(x, y);
-        return go.AddComponent<T>();
+        return go;
+    }
+
+    public static T Add<T>(string name = "Object", float x = 0, float y = 0) where T : Component, new()
+    {
+        return Make(name, x, y).AddComponent<T>();
     }
 
     public static void Frames(int count = 1, float step = 0.25f)
@@ -47,6 +53,16 @@ static class Play
         {
             Host.Frame(step);
         }
+    }
+
+    // What read gives after each of count frames.
+    public static float[] Track(Func<float> read, int count, float step = 0.25f)
+    {
+        return Enumerable.Range(0, count).Select(_ =>
+        {
+            Frames(1, step);
+            return read();
+        }).ToArray();
     }
 
     public static GameObject Hero(float x = 0, float y = 0, string tag = "Paperbox")
