@@ -105,7 +105,8 @@ public class Umbrella : MonoBehaviour {
         else
         {
             UmbTransform.position = new Vector2(originX, yUmb);
-            StartDamp = true;
+            // Easing comes back after a glide, but not while the umbrella still flies in.
+            StartDamp = !flyIn;
         }
 	}
 }

@@ -58,8 +58,8 @@ public class LevelTests
         Host.Reset();
         GameObject hero = Hero(-12);
         Umbrella umbrella = Add<Umbrella>("Umbrella", -12, 10);
-        Frames(1, 0.05f);
-        Assert.Equal(9.75f, Y(umbrella));
+        Frames(4, 0.05f);
+        Assert.Equal(9f, Y(umbrella));
         Frames(100, 0.05f);
         Assert.Equal(3.5f, Y(umbrella), 3);
         hero.transform.position = new Vector2(-7, 0);
