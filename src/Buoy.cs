@@ -30,6 +30,8 @@ public class Buoy : MonoBehaviour
         if (other.gameObject.tag == "Paperbox")
         {
             isDown = true;
+            // Stepping back on ends any rise, so it only sinks under him.
+            isUp = false;
             SFX.enabled = true;
         }
     }

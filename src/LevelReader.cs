@@ -36,11 +36,13 @@ public class LevelReader : MonoBehaviour
         {
             // Re-read each frame so a change in saved progress shows without reloading the scene.
             PlayerLevels = PlayerData.control.PlayerLevel;
+            // Clears the buttons of a previously read world, so a world not reached yet shows none.
+            Button1 = false;
+            Button2 = false;
+            Button3 = false;
 
             if (ReadLevel == 1)
             {
-                // For world 1 the buttons are only ever switched on, never reset to false as in
-                // the other worlds.
                 if (PlayerLevels >= 11)
                 {
                     Button1 = true;

@@ -16,9 +16,8 @@ public class PopUp_Tribe_Kid : MonoBehaviour
 	void Start () {
         AnimationControl = false;
         isUp = true;
-        // UpY is taken in world space but compared against localPosition in Update, so the two
-        // agree only when the parent sits at the origin.
-        UpY = transform.position.y + 2.05f;
+        // UpY is in local space, as it is compared against localPosition in Update.
+        UpY = transform.localPosition.y + 2.05f;
 	}
 	
 	// Update is called once per frame

@@ -36,7 +36,8 @@ public class TouchSensor : MonoBehaviour {
         isTouch = false;  
         isCancle = false; 
 
-        // After one hit, further presses are ignored until a Canceled phase rearms FirstTouch.
+        // After one hit, further presses are ignored until an Ended or Canceled phase rearms
+        // FirstTouch.
         if (FirstTouch)
         {
             if (Input.GetTouch(FingerCount).phase == TouchPhase.Began)
@@ -62,6 +63,10 @@ public class TouchSensor : MonoBehaviour {
             {
                 isTouch = false;
                 isCancle = true;
+                FirstTouch = true;
+            }
+            if (Input.GetTouch(FingerCount).phase == TouchPhase.Ended)
+            {
                 FirstTouch = true;
             }
         }

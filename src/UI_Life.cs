@@ -99,8 +99,9 @@ public class UI_Life : MonoBehaviour {
         //World 1
         if (AddLife_1 && Dog_11 && Dog_12 && Dog_13)
         {
-            // AddLife is a single flag, so if several worlds qualify in the same Start, only one
-            // life is added.
+            // AddLife is a single flag, so each world that qualifies after the first adds its life
+            // to Life here.
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_1 = false;
             PlayerData.control.AddLife_1 = false;
@@ -108,6 +109,7 @@ public class UI_Life : MonoBehaviour {
         //World 2
         if (AddLife_2 && Dog_21 && Dog_22 && Dog_23)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_2 = false;
             PlayerData.control.AddLife_2 = false;
@@ -115,6 +117,7 @@ public class UI_Life : MonoBehaviour {
         //World 3
         if (AddLife_3 && Dog_31 && Dog_32 && Dog_33)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_3 = false;
             PlayerData.control.AddLife_3 = false;
@@ -122,6 +125,7 @@ public class UI_Life : MonoBehaviour {
         //World 4
         if (AddLife_4 && Dog_41 && Dog_42 && Dog_43)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_4 = false;
             PlayerData.control.AddLife_4 = false;
@@ -129,6 +133,7 @@ public class UI_Life : MonoBehaviour {
         //World 5
         if (AddLife_5 && Dog_51 && Dog_52 && Dog_53)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_5 = false;
             PlayerData.control.AddLife_5 = false;
@@ -136,6 +141,7 @@ public class UI_Life : MonoBehaviour {
         //World 6
         if (AddLife_6 && Dog_61 && Dog_62 && Dog_63)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_6 = false;
             PlayerData.control.AddLife_6 = false;
@@ -143,6 +149,7 @@ public class UI_Life : MonoBehaviour {
         //World 7
         if (AddLife_7 && Dog_71 && Dog_72 && Dog_73)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_7 = false;
             PlayerData.control.AddLife_7 = false;
@@ -150,6 +157,7 @@ public class UI_Life : MonoBehaviour {
         //World 8
         if (AddLife_8 && Dog_81 && Dog_82 && Dog_83)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_8 = false;
             PlayerData.control.AddLife_8 = false;
@@ -157,6 +165,7 @@ public class UI_Life : MonoBehaviour {
         //World 9
         if (AddLife_9 && Dog_91 && Dog_92 && Dog_93)
         {
+            Life = AddLife ? Life + 1 : Life;
             AddLife = true;
             AddLife_9 = false;
             PlayerData.control.AddLife_9 = false;

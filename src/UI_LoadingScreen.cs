@@ -41,8 +41,8 @@ public class UI_LoadingScreen : MonoBehaviour {
         async.allowSceneActivation = false;
 
 
-        // When the load is already at the displayed value, this outer loop spins without yielding
-        // until progress moves.
+        // When the load is already at the displayed value, this outer loop waits a frame for
+        // progress to move.
         while (async.progress < 0.9f)
         {
             toProgress = (int)(async.progress * 100);
@@ -55,6 +55,7 @@ public class UI_LoadingScreen : MonoBehaviour {
                 BarScale.localScale = new Vector2(displayProgress / 10, BarScale.localScale.y);
                 yield return null;
             }
+            yield return null;
         }
 
         // The last stretch from 90 to 100 is only shown on screen; the load itself is already

@@ -62,6 +62,7 @@ public class UI_LoadingScreen_Touch : MonoBehaviour {
                 BarScale.localScale = new Vector2(displayProgress / 10, BarScale.localScale.y);
                 yield return null;
             }
+            yield return null;
         }
 
         toProgress = 100;

@@ -24,9 +24,10 @@ public class UpDownPlatform : MonoBehaviour {
         {
             UpY = OriginY + MoveRange;
             DownY = OriginY;
-            // Both cases start in isUp, which moves downward first; with GoUp the platform
-            // therefore starts at the top of its range.
-            isUp = true;
+            // With GoUp the platform starts at the bottom of its range, in isDown, which moves
+            // upward first.
+            isDown = true;
+            AnimationControl = true;
         }
         else
         {

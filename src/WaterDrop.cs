@@ -18,9 +18,8 @@ public class WaterDrop : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        // OriginY is read in world space but restored as a local y; the two match only under a
-        // parent at the origin.
-        OriginY = transform.position.y;
+        // OriginY is in local space, as it is restored as a local y.
+        OriginY = transform.localPosition.y;
         isDrop = true;
         AniGround = false;
         
@@ -55,6 +54,7 @@ public class WaterDrop : MonoBehaviour {
                 AniGround = false;
                 isDrop = true;
                 isGround = false;
+                i = 0;
             }
         }
     }

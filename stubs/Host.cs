@@ -39,6 +39,7 @@ namespace UnityEngine
         public static void Frame(float step)
         {
             Time.deltaTime = step * Time.timeScale;
+            Time.frameCount++;
             Time.timeSinceLevelLoad += Time.deltaTime;
             int waiting = routines.Count;
             Each(b => !b.awoken, b =>

@@ -163,13 +163,29 @@ namespace UnityEngine
     // The stand-in keeps no hierarchy, so the local position is the position.
     public class Transform : Component
     {
-        public Vector3 position { get; set; }
+        Transform parentTransform;
+
+        public Vector3 localPosition { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
 
-        public Vector3 localPosition
+        // With no rotation or scale taken from a parent, world space is the parent's position plus
+        // the local one.
+        public Vector3 position
         {
-            get { return position; }
-            set { position = value; }
+            get { return parent == null ? localPosition : parent.position + localPosition; }
+            set { localPosition = parent == null ? value : value - parent.position; }
+        }
+
+        // As in Unity, a new parent keeps the world position.
+        public Transform parent
+        {
+            get { return parentTransform; }
+            set
+            {
+                Vector3 world = position;
+                parentTransform = value;
+                position = world;
+            }
         }
 
         // With no rotation, world and self space move alike.
@@ -284,6 +300,7 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
         public static float timeSinceLevelLoad { get; internal set; }
+        public static int frameCount { get; internal set; }
     }
 
     public static class Application
@@ -313,6 +330,7 @@ namespace UnityEngine
     public class AsyncOperation
     {
         readonly string level;
+        readonly int begun = Time.frameCount;
         bool activation;
 
         internal AsyncOperation(string level)
@@ -320,8 +338,9 @@ namespace UnityEngine
             this.level = level;
         }
 
-        // There is no scene data to load, so the load stands where Unity waits for activation.
-        public float progress => 0.9f;
+        // There is no scene data to load: the load moves a tenth a frame and stops at 0.9, where
+        // Unity waits for activation.
+        public float progress => Math.Min(0.9f, (Time.frameCount - begun) / 10f);
 
         public bool allowSceneActivation
         {

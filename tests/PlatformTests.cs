@@ -36,6 +36,14 @@ public class PlatformTests
         Enter(buoy, hero, "OnTriggerExit2D");
         Frames(6);
         Assert.Equal(0.25f, Y(buoy));
+        // Stepping back on while it rises sinks it again, with no rise under him.
+        Enter(buoy, hero);
+        Frames(2);
+        Enter(buoy, hero, "OnTriggerExit2D");
+        Frames();
+        Enter(buoy, hero);
+        Frames(3);
+        Assert.Equal(-2.25f, Y(buoy));
     }
 
     [Fact]
@@ -100,7 +108,7 @@ public class PlatformTests
         Frames();
         Assert.Equal(-0.75f, Y(down));
         Frames();
-        Assert.Equal((-0.5f, 1f), (Y(down), Y(up)));
+        Assert.Equal((-0.5f, 0.75f), (Y(down), Y(up)));
     }
 
     [Fact]
@@ -135,14 +143,20 @@ public class PlatformTests
     {
         Host.Reset();
         WaterDrop drop = Add<WaterDrop>();
-        drop.GroundY = -1;
-        drop.SourceAniTime = 0.5f;
-        drop.GroundAniTime = 0.5f;
+        // A drop under a raised parent keeps its heights in the parent's space.
+        WaterDrop raised = Add<WaterDrop>("Drop", 0, 10);
+        raised.transform.parent = Make("Cave", 0, 10).transform;
+        foreach (WaterDrop each in new[] { drop, raised })
+        {
+            each.GroundY = -1;
+            each.SourceAniTime = 0.5f;
+            each.GroundAniTime = 0.5f;
+        }
         Frames(5);
-        Assert.Equal((-1f, true), (Y(drop), drop.AniGround));
+        Assert.Equal((-1f, true, 9f), (Y(drop), drop.AniGround, Y(raised)));
         Frames();
-        Assert.Equal((0f, false), (Y(drop), drop.AniGround));
-        Frames();
+        Assert.Equal((0f, false, 10f), (Y(drop), drop.AniGround, Y(raised)));
+        Frames(2);
         Assert.Equal(-0.25f, Y(drop));
     }
 
@@ -151,10 +165,13 @@ public class PlatformTests
     {
         Host.Reset();
         PopUp_Tribe_Kid kid = Add<PopUp_Tribe_Kid>();
-        kid.StartDelayTime = 0.5f;
+        // Under a raised parent the kid rises as far.
+        PopUp_Tribe_Kid raised = Add<PopUp_Tribe_Kid>("Kid", 0, 10);
+        raised.transform.parent = Make("Village", 0, 10).transform;
+        kid.StartDelayTime = raised.StartDelayTime = 0.5f;
         Frames(2);
         Assert.Equal((2f, false), (Y(kid), kid.AnimationControl));
         Frames(2);
-        Assert.Equal((4f, true), (Y(kid), kid.AnimationControl));
+        Assert.Equal((4f, true, 14f, true), (Y(kid), kid.AnimationControl, Y(raised), raised.AnimationControl));
     }
 }

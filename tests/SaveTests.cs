@@ -144,6 +144,10 @@ public class SaveTests
         Assert.Equal((true, true, false), (reader.Button1, reader.Button2, reader.Button3));
         Assert.Equal(("2-1", "2-2", "1-3"), (reader.ButtonText1, reader.ButtonText2, reader.ButtonText3));
         Assert.Equal((true, false), (reader.StrayDog1, reader.StrayDog2));
+        // A world not reached yet shows no buttons.
+        reader.ReadLevel = 3;
+        Frames();
+        Assert.Equal((false, false, false), (reader.Button1, reader.Button2, reader.Button3));
     }
 
     [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -102,6 +103,12 @@ public class SceneTests
         return screen;
     }
 
+    // A frame that never ends fails the test instead of hanging it.
+    static void Load(int count = 1)
+    {
+        Assert.True(Task.Run(() => Frames(count)).Wait(5000), "the loading froze the frame");
+    }
+
     static string Shown(string text) => GameObject.Find(text).GetComponent<Text>().text;
 
     static string Active => SceneManager.GetActiveScene().name;
@@ -110,11 +117,11 @@ public class SceneTests
     public void LoadingScreenCountsToAHundredThenActivatesTheLevel()
     {
         Loading<UI_LoadingScreen>();
-        Frames(57);
+        Load(59);
         Assert.Equal(("57%", 5f), (Shown("Text_Progress"), GameObject.Find("Image_Bar").GetComponent<RectTransform>().localScale.x));
-        Frames(44);
+        Load(44);
         Assert.Equal(("100%", 10f, ""), (Shown("Text_Progress"), GameObject.Find("Image_Bar").GetComponent<RectTransform>().localScale.x, Active));
-        Frames();
+        Load();
         Assert.Equal("2-1", Active);
     }
 
@@ -122,9 +129,9 @@ public class SceneTests
     public void TouchLoadingScreenWaitsForGo()
     {
         UI_LoadingScreen_Touch screen = Loading<UI_LoadingScreen_Touch>();
-        Frames(101);
+        Load(103);
         Assert.Equal(("100%", "Touch to Continue", false), (Shown("Text_Progress"), Shown("Text_Loading"), screen.ButtonShow));
-        Frames(5);
+        Load(5);
         Assert.Equal((true, ""), (screen.ButtonShow, Active));
         screen.Go = true;
         Frames();
@@ -151,7 +158,7 @@ public class SceneTests
     }
 
     [Fact]
-    public void TouchSensorReportsATouchOnTheZoneOnceUntilCanceled()
+    public void TouchSensorReportsATouchOnTheZoneOnceUntilLiftedOrCanceled()
     {
         TouchSensor sensor = Sensor();
         Touches((0, TouchPhase.Began));
@@ -164,6 +171,10 @@ public class SceneTests
         Assert.Equal((false, true), (sensor.isTouch, sensor.isCancle));
         Touches((5, TouchPhase.Began));
         Assert.Equal((true, false), (sensor.isTouch, sensor.isCancle));
+        Touches((5, TouchPhase.Ended));
+        Assert.Equal((false, false), (sensor.isTouch, sensor.isCancle));
+        Touches((5, TouchPhase.Began));
+        Assert.True(sensor.isTouch);
     }
 
     [Fact]
