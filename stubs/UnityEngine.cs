@@ -300,7 +300,7 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
         public static float timeSinceLevelLoad { get; internal set; }
-        public static int frameCount { get; internal set; }
+        internal static int frameCount;
     }
 
     public static class Application
