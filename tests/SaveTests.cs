@@ -322,7 +322,7 @@ public class SaveTests
     public void TestPanelButtonsChangeAndSaveAsLabelled()
     {
         PlayerData save = Scene();
-        Add<aaa>();
+        Add<TestPanel>();
         float[] ys = { 10, 80, 150, 220, 290, 360, 430, 500 };
         System.Func<int, PlayerData> click = button =>
         {
@@ -348,11 +348,11 @@ public class SaveTests
     }
 
     [Fact]
-    public void Aaa2CopiesTheThirtyStats()
+    public void StatsReaderCopiesTheThirtyStats()
     {
         PlayerData save = Scene();
         Levels.ToList().ForEach(level => Set(save, "Stats_" + level, level));
-        aaa2 stats = Add<aaa2>();
+        StatsReader stats = Add<StatsReader>();
         Frames();
         Assert.All(Levels, level => Assert.Equal(level, Get(stats, "Stats_" + level)));
     }

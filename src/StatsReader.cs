@@ -4,7 +4,7 @@ using UnityEngine;
 /// Copies the per-level stats from PlayerData.control into public fields so they can be viewed or
 /// read elsewhere.
 /// </summary>
-public class aaa2 : MonoBehaviour {
+public class StatsReader : MonoBehaviour {
 
     /// <summary>
     /// The thirty fields mirror the PlayerData names 11 to 103 and must stay in step with them.

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// Developer test panel. Each button writes straight to the shared PlayerData.control instance and
 /// then calls Save, so every change persists at once instead of waiting for the game to save.
 /// </summary>
-public class aaa : MonoBehaviour {
+public class TestPanel : MonoBehaviour {
 
     /// <summary>
     /// OnGUI can run several times per frame, but GUI.Button returns true only for the event that
