@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class ParticleRainLoop : MonoBehaviour
 {
-    public ParticleRainLoop()
-    {
-
-    }
     void Start()
     {
 

@@ -37,7 +37,6 @@ public class Umbrella : MonoBehaviour {
         UmbTransform = UmbObj.transform;
         
         originX = UmbTransform.position.x;
-        UmbTransform = UmbObj.transform;
 		PaperTransform = PaperObj.transform;
 		stuck = false;
 		EternalGlide = false;
@@ -56,9 +55,8 @@ public class Umbrella : MonoBehaviour {
 		float yUmb = UmbTransform.position.y;
         
 		
-        float G = yUmb;
         // Fly-in descends at a fixed 5 units per second.
-        float flyInY = G - Time.deltaTime * 5;
+        float flyInY = yUmb - Time.deltaTime * 5;
 		
 		// when umbrella go past the target position, the "StartDamp" would be enabled
 		if (yUmb <= yPaper)
