@@ -54,7 +54,7 @@ public class LevelSpeed : MonoBehaviour
     {
         if (ShowTime == true)
         {
-            print((int)(Time.timeSinceLevelLoad));
+            print((int)Time.timeSinceLevelLoad);
         }
 
         Layer_Game.transform.position = new Vector2(Layer_Game.transform.position.x - gameSpeedInCode * Time.deltaTime, 0);
@@ -83,7 +83,7 @@ public class LevelSpeed : MonoBehaviour
             // place.
             if (Paperbox.transform.position.x >= PaperboxPosition)
             {
-                Paperbox.transform.position = new Vector2(-7.79f, Paperbox.transform.position.y);
+                Paperbox.transform.position = new Vector2(PaperboxPosition, Paperbox.transform.position.y);
                 isOnPosition = true;
                 isPaperboxMoving = false;
             }
