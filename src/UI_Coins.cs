@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// </summary>
 public class UI_Coins : MonoBehaviour {
 
-    UnityEngine.UI.Text CoinsText;
+    Text CoinsText;
     public int Coins;
 
 	// Use this for initialization

@@ -12,9 +12,9 @@ public class UI_LoadingScreen : MonoBehaviour {
     public GameObject Text_Progress;
     public GameObject Text_Loading;
     public string LevelToLoad;
-    UnityEngine.UI.Text ProgressText;
+    Text ProgressText;
     RectTransform BarScale;
-    UnityEngine.UI.Text LoadingText;
+    Text LoadingText;
 
     AsyncOperation async;
     public bool ButtonShow;
