@@ -160,7 +160,6 @@ namespace UnityEngine
         }
     }
 
-    // The stand-in keeps no hierarchy, so the local position is the position.
     public class Transform : Component
     {
         Transform parentTransform;
